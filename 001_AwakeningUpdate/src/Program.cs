@@ -1,0 +1,43 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Threading;
+
+namespace AwakeningUpdate
+{
+    class Program
+    {
+        static void Main(string[] args)
+        {
+            Console.WindowHeight = 5;
+            Console.WindowWidth = 40;
+            Console.BufferHeight = 5;
+            Console.BufferWidth = 40;
+
+            Console.WriteLine("Updating... please be patient");
+            Thread.Sleep(5000);
+
+            DirectoryInfo dir = new DirectoryInfo(AwakeningUpdate.clsRegistry.GetAwakeningDirectory());
+            if (dir.Exists)
+            {
+                if (File.Exists(dir.FullName + "\\SwgLauncher.swp"))
+                {
+                    if (File.Exists(dir.FullName + "\\SwgLauncher.exe"))
+                    {
+                        // File.Move throws if the destination exists, so the old executable is
+                        // deleted before the swap file is renamed over it.
+                        File.Delete(dir.FullName + "\\SwgLauncher.exe");
+                    }
+
+                    File.Move(dir.FullName + "\\SwgLauncher.swp", dir.FullName + "\\SwgLauncher.exe");
+                    File.Delete(dir.FullName + "\\SwgLauncher.swp");
+                }
+            }
+
+            Process p = new Process();
+            p.StartInfo.Arguments.Insert(0, "-c");
+            // Runs whether or not a swap happened, so the launcher starts again on every run.
+            Process.Start(dir.FullName + "\\SwgLauncher.exe");
+        }
+    }
+}

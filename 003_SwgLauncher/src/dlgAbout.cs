@@ -1,0 +1,13 @@
+using System.Windows.Forms;
+
+namespace SwgLauncher
+{
+    public partial class dlgAbout : Form
+    {
+        public dlgAbout(string version)
+        {
+            InitializeComponent();
+            lblVersion.Text = "Version " + version;
+        }
+    }
+}

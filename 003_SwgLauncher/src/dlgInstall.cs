@@ -1,0 +1,51 @@
+using System;
+using System.Diagnostics;
+using System.Windows.Forms;
+
+namespace SwgLauncher
+{
+    public partial class dlgInstall : Form
+    {
+        private delegate void UpdateProgress(int progress);
+
+        public dlgInstall()
+        {
+            InitializeComponent();
+
+            /* The patcher reports the download from its own threads */
+            clsPatcher.OnReportUpdate += clsPatcher_OnReportUpdate;
+            clsPatcher.OnUpdateComplete += clsPatcher_OnUpdateComplete;
+        }
+
+        private void dlgInstall_Shown(object sender, EventArgs e)
+        {
+            clsPatcher.DownloadUpdate();
+        }
+
+        void clsPatcher_OnReportUpdate(int progress)
+        {
+            this.Invoke(new UpdateProgress(UpdateDownloadProgress), new object[] { progress });
+        }
+
+        void clsPatcher_OnUpdateComplete()
+        {
+            this.Invoke(new MethodInvoker(StartSwap));
+        }
+
+        private void UpdateDownloadProgress(int progress)
+        {
+            progDownload.Progress = progress;
+        }
+
+        /* swap.exe replaces SwgLauncher.exe by the downloaded SwgLauncher.swp once the launcher has ended */
+        private void StartSwap()
+        {
+            Process p = new Process();
+            p.StartInfo.FileName = clsConfigManager.AwakeningDirectory.FullName + "\\swap.exe";
+            p.StartInfo.WorkingDirectory = clsConfigManager.AwakeningDirectory.FullName;
+            p.Start();
+
+            Application.Exit();
+        }
+    }
+}

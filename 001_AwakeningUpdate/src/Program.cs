@@ -35,9 +35,10 @@ namespace AwakeningUpdate
             }
 
             Process p = new Process();
-            p.StartInfo.Arguments.Insert(0, "-c");
+            p.StartInfo.FileName = dir.FullName + "\\SwgLauncher.exe";
+            p.StartInfo.Arguments = "-c";
             // Runs whether or not a swap happened, so the launcher starts again on every run.
-            Process.Start(dir.FullName + "\\SwgLauncher.exe");
+            p.Start();
         }
     }
 }

@@ -33,8 +33,9 @@ namespace swap
       }
 
       Process item = new Process();
-      item.StartInfo.Arguments.Insert(0, "-c"); //for 'restarts'
-      Process.Start(di.FullName + "\\SwgLauncher.exe");
+      item.StartInfo.FileName = di.FullName + "\\SwgLauncher.exe";
+      item.StartInfo.Arguments = "-c"; //for 'restarts'
+      item.Start();
 
     }
   }

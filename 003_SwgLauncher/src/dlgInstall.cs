@@ -45,7 +45,10 @@ namespace SwgLauncher
             p.StartInfo.WorkingDirectory = clsConfigManager.AwakeningDirectory.FullName;
             p.Start();
 
+            /* Application.Exit closes the windows, but the dialog runs inside the main window's Load,
+               whose message loop Mono keeps running: the launcher ends here */
             Application.Exit();
+            Environment.Exit(0);
         }
     }
 }

@@ -11,7 +11,8 @@ namespace recorder
     {
         static void Main(string[] args)
         {
-            string exe = Assembly.GetEntryAssembly().Location;
+            // Started as "folder\\name.exe" (as swap.exe starts the launcher), Mono keeps the backslash.
+            string exe = Assembly.GetEntryAssembly().Location.Replace('\\', Path.DirectorySeparatorChar);
 
             File.AppendAllText(Path.Combine(Path.GetDirectoryName(exe), "started.log"),
                 Path.GetFileName(exe) + " [" + string.Join(" ", args) + "] in " + Environment.CurrentDirectory + Environment.NewLine);

@@ -11,7 +11,7 @@ namespace recorder
     {
         static void Main(string[] args)
         {
-            // Started as "folder\\name.exe" (as swap.exe starts the launcher), Mono keeps the backslash.
+            // Started as "folder\name.exe" (as swap.exe starts the launcher), Mono keeps the backslash.
             string exe = Assembly.GetEntryAssembly().Location.Replace('\\', Path.DirectorySeparatorChar);
 
             File.AppendAllText(Path.Combine(Path.GetDirectoryName(exe), "started.log"),

@@ -55,6 +55,7 @@ public class LauncherFixture : IDisposable
     public void Dispose()
     {
         m_Server.Kill();
+        Directory.Delete(Root, true);
     }
 
     /* The game's programs: recorder.exe, which logs each start to started.log beside it */

@@ -43,7 +43,7 @@ public class LauncherFixture : IDisposable
         taltaRex.Flush();
         swgAwakening.Flush();
 
-        /* As SwgLauncher.exe.config does for the launcher: each run of the patcher leaves responses open */
+        /* Each launcher's overlay keeps its response open, and the tests open many launchers */
         ServicePointManager.DefaultConnectionLimit = 100;
 
         m_Server = Process.Start(new ProcessStartInfo("python3", "-m http.server 80 --bind 127.0.0.1 --directory " + Www) { UseShellExecute = false, RedirectStandardError = true });

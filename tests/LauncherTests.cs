@@ -94,7 +94,34 @@ public class LauncherTests : IDisposable
     [Fact]
     public void IncompleteInstallShowsErrorAndCloses()
     {
-        File.Delete(Path.Combine(F.Install, "Awakening.exe"));
+        DirectoryInfo install = clsConfigManager.AwakeningDirectory;
+        DirectoryInfo galaxies = clsConfigManager.GalaxiesDirectory;
+        try
+        {
+            File.Delete(Path.Combine(F.Install, "Awakening.exe"));
+            ShowsErrorAndCloses();
+            F.Recorder("Awakening.exe");
+
+            /* No install folder, then no Galaxies path, in the registry, as on a fresh machine */
+            clsConfigManager.AwakeningDirectory = null;
+            Registry.CurrentUser.OpenSubKey(@"Software\TaltaRex", true).DeleteValue("FirstLaunch", false);
+            ShowsErrorAndCloses();
+            clsConfigManager.AwakeningDirectory = install;
+            clsConfigManager.GalaxiesDirectory = null;
+            ShowsErrorAndCloses();
+        }
+        finally
+        {
+            F.Recorder("Awakening.exe");
+            clsRegistry.UpdateFirstLaunch();
+            clsConfigManager.AwakeningDirectory = install;
+            clsConfigManager.GalaxiesDirectory = galaxies;
+            clsConfigManager.UpdateExecutable();
+        }
+    }
+
+    private void ShowsErrorAndCloses()
+    {
         clsConfigManager.InstallComplete = false;
         string message = null;
 
@@ -103,8 +130,6 @@ public class LauncherTests : IDisposable
             m_Launcher = new frmLauncher();
             m_Launcher.Show();
         }
-        F.Recorder("Awakening.exe");
-        clsConfigManager.UpdateExecutable();
 
         Assert.Equal("Error", message);
         Assert.True(m_Launcher.IsDisposed || !m_Launcher.Visible);
@@ -155,6 +180,12 @@ public class LauncherTests : IDisposable
         Assert.Contains("\tkeep=1", InstallFile("options.cfg"));
         Assert.Contains("\tallowMultipleInstances=false", InstallFile("user.cfg"));
         Assert.Contains("\tother=1", InstallFile("user.cfg"));
+
+        /* A user.cfg with no [SwgClient] keeps its own lines */
+        File.WriteAllText(Path.Combine(F.Install, "user.cfg"), "[Other]\n\tkeep=2\n");
+        ClickStart();
+        Assert.Contains("\tkeep=2", InstallFile("user.cfg"));
+        Assert.Contains("\tallowMultipleInstances=false", InstallFile("user.cfg"));
     }
 
     [Fact]

@@ -52,6 +52,16 @@ public class UpdateTests
     {
         File.Copy(Path.Combine(F.Bin, "SwgLauncher.exe"), Launcher, true);
         File.Copy(Path.Combine(F.Bin, "swap.exe"), Path.Combine(F.Www, "update", "swap.exe"), true);
+
+        /* A download that fails is reported, not completed, so nothing is swapped in */
+        string error = null;
+        clsPatcher.ReportError report = s => error = s;
+        clsPatcher.OnReportError += report;
+        clsPatcher.DownloadUpdate();
+        Assert.True(F.Wait(() => error != null, 10000));
+        clsPatcher.OnReportError -= report;
+        File.Delete(Swap);
+
         File.Copy(Path.Combine(F.Bin, "recorder.exe"), Path.Combine(F.Www, "update", "SwgLauncher.swp"), true);
         F.Serve("update/version.txt", "99.0\n");
         try

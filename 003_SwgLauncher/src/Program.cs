@@ -25,7 +25,7 @@ namespace SwgLauncher
             
             if(processes.Length > 1)
             {
-                ShowWindowAsync(processes[0].MainWindowHandle, 1);
+                ShowWindowAsync(processes[processes[0].Id == Process.GetCurrentProcess().Id ? 1 : 0].MainWindowHandle, 1);
 
                 return;
             }

@@ -57,7 +57,7 @@ namespace SwgLauncher
 
         public static void UpdateExecutable()
         {
-            if (AwakeningDirectory.Exists)
+            if (AwakeningDirectory != null && AwakeningDirectory.Exists)
             {
                  AwakeningClient = new FileInfo(AwakeningDirectory.FullName + @"\" + ClientName);
                 ClientFound = AwakeningClient.Exists;
@@ -65,7 +65,7 @@ namespace SwgLauncher
                  ConfigurationUtility = new FileInfo(AwakeningDirectory.FullName + @"\" + ConfigName);
                 UtilityFound = ConfigurationUtility.Exists;
 
-                if (ClientFound && UtilityFound && GalaxiesDirectory.Exists)
+                if (ClientFound && UtilityFound && GalaxiesDirectory != null && GalaxiesDirectory.Exists)
                 {
                     InstallComplete = true;
                 }
@@ -176,11 +176,6 @@ namespace SwgLauncher
                 {
                     writer.WriteLine("[SwgClient]");
                     writer.WriteLine("\tallowMultipleInstances=" + (MultipleInstances ? "true" : "false"));
-
-                    writer.Flush();
-                    writer.Close();
-
-                    return;
                 }
 
                 foreach (string s in lines)

@@ -53,19 +53,17 @@ namespace SwgLauncher
       /// </summary>
       static clsFontLoader()
       {
-         // Pinning keeps the resource array from moving while its address is passed to
-         // AddMemoryFont; the handle is freed once that call returns.
+         // Pinning keeps the resource array from moving while the collection uses its memory;
+         // the collection lives for the whole run, so the handles are never freed.
          GCHandle fontPtrHandle = GCHandle.Alloc(SwgLauncherRes.Starjedi, GCHandleType.Pinned);
          IntPtr ptrFontSpace = fontPtrHandle.AddrOfPinnedObject();
 
          m_Pfc.AddMemoryFont(ptrFontSpace, SwgLauncherRes.Starjedi.Length);
-         fontPtrHandle.Free();
 
          fontPtrHandle = GCHandle.Alloc(SwgLauncherRes.Starjhol, GCHandleType.Pinned);
          ptrFontSpace = fontPtrHandle.AddrOfPinnedObject();
 
          m_Pfc.AddMemoryFont(ptrFontSpace, SwgLauncherRes.Starjhol.Length);
-         fontPtrHandle.Free();
 
          // Runs last so both families are loaded, and the public fields are set before any member
          // of the class can be used.

@@ -70,6 +70,8 @@ namespace SwgLauncher
                 }
             }
 
+            reader.Close();
+
             return true;
         }
 
@@ -107,10 +109,12 @@ namespace SwgLauncher
                     downloadVersion = new Version(line);
                     if (downloadVersion > launcherVersion)
                     {
+                        reader.Close();
                         return true;
                     }
                 }
 
+                reader.Close();
                 return false;
             }
             catch (Exception)
@@ -128,7 +132,7 @@ namespace SwgLauncher
             catch { }
 
             try { webClient.DownloadFile(new Uri(m_UpdatePath + "swap.exe"), clsConfigManager.AwakeningDirectory.FullName + "\\swap.exe"); }
-            catch { }
+            catch (Exception e) { Error(e.Message); return; }
 
             webClient.DownloadProgressChanged += new DownloadProgressChangedEventHandler(update_DownloadProgressChanged);
             webClient.DownloadFileCompleted += new AsyncCompletedEventHandler(update_DownloadFileCompleted);
@@ -138,7 +142,11 @@ namespace SwgLauncher
 
         private static void update_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (OnUpdateComplete != null)
+            if (e.Error != null)
+            {
+                Error(e.Error.Message);
+            }
+            else if (OnUpdateComplete != null)
             {
                 OnUpdateComplete();
             }
@@ -178,6 +186,7 @@ namespace SwgLauncher
                 {
                     WebClient webClient = new WebClient();
                     webClient.DownloadFile(m_PatcherPath + "live.cfg", clsConfigManager.AwakeningDirectory.FullName + "\\live.cfg");
+                    webClient.Dispose();
 
                     if (CompareHash(m_Hash["live.cfg"], new FileInfo(clsConfigManager.AwakeningDirectory.FullName + "\\live.cfg")))
                     {
@@ -192,6 +201,7 @@ namespace SwgLauncher
 
                 m_Hash.Remove("live.cfg");
 
+                m_FileNames = new string[m_Hash.Count];
                 m_Hash.Keys.CopyTo(m_FileNames, 0);
 
                 TotalFiles = m_Hash.Count;
@@ -284,6 +294,8 @@ namespace SwgLauncher
 
         private static void webClient_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
+            ((WebClient)sender).Dispose();
+
             string fileName = m_FileNames[CurrentIndex];
 
             if (!Verify(m_Hash[fileName], new FileInfo(clsConfigManager.AwakeningDirectory.FullName + "\\" + fileName)))

@@ -15,6 +15,7 @@ namespace SwgLauncher
             /* The patcher reports the download from its own threads */
             clsPatcher.OnReportUpdate += clsPatcher_OnReportUpdate;
             clsPatcher.OnUpdateComplete += clsPatcher_OnUpdateComplete;
+            clsPatcher.OnReportError += clsPatcher_OnReportError;
         }
 
         private void dlgInstall_Shown(object sender, EventArgs e)
@@ -30,6 +31,13 @@ namespace SwgLauncher
         void clsPatcher_OnUpdateComplete()
         {
             this.Invoke(new MethodInvoker(StartSwap));
+        }
+
+        /* The update could not be downloaded: the launcher carries on with this version */
+        void clsPatcher_OnReportError(string error)
+        {
+            MessageBox.Show(error, "Error");
+            Close();
         }
 
         private void UpdateDownloadProgress(int progress)

@@ -176,7 +176,7 @@ namespace SwgLauncher
         /* Background worker which closes the config tool strip when it loses focus */
         private void bw_DoWork(object sender, DoWorkEventArgs e)
         {
-            while (!e.Cancel)
+            while (!configPoller.CancellationPending)
             {
                 if (m_ConfigShown && !m_ConfigHasFocus)
                 {
@@ -233,6 +233,7 @@ namespace SwgLauncher
             // Setting Cancel asks the static patcher to stop its run. Disposing the tray icon
             // removes it right away instead of leaving it until the mouse passes over it.
             clsPatcher.Cancel = true;
+            configPoller.CancelAsync();
         }
         private void btnTopG_Click(object sender, EventArgs e)
         {
@@ -313,6 +314,7 @@ namespace SwgLauncher
                        "If they are and you're still experiencing issues, please re-install Awakening",
                        "Error");
                 Close();
+                return;
             }
 
             // Start stays disabled until verification passes; it is re-enabled at 100% overall
@@ -462,6 +464,12 @@ namespace SwgLauncher
         /* This occurs when the launcher is shown first */
         private void frmLauncher_Shown(object sender, EventArgs e)
         {
+            // Load closes the form on an incomplete install, and Shown can still follow (Mono raises it).
+            if (IsDisposed)
+            {
+                return;
+            }
+
             // Order matters: the config is checked and the first-launch prompt runs before the
             // saved options are copied into the menu.
             clsConfigManager.CheckConfig();
@@ -520,23 +528,27 @@ namespace SwgLauncher
 
         private void btnStart_Paint(object sender, PaintEventArgs e)
         {
+            Font font = clsFontLoader.GetJediFont(24, FontStyle.Regular);
+
             if (btnStart.Enabled)
             {
                 if (m_StartButtonMouseDown)
                 {
                     // Text is drawn by hand at a fixed offset of (13, 3): chartreuse while
                     // pressed, black when enabled, gray when disabled.
-                    e.Graphics.DrawString("Start", clsFontLoader.GetJediFont(24, FontStyle.Regular), new SolidBrush(Color.Chartreuse), 13, 3);
+                    e.Graphics.DrawString("Start", font, Brushes.Chartreuse, 13, 3);
                 }
                 else
                 {
-                    e.Graphics.DrawString("Start", clsFontLoader.GetJediFont(24, FontStyle.Regular), new SolidBrush(Color.Black), 13, 3);
+                    e.Graphics.DrawString("Start", font, Brushes.Black, 13, 3);
                 }
             }
             else
             {
-                e.Graphics.DrawString("Start", clsFontLoader.GetJediFont(24, FontStyle.Regular), new SolidBrush(Color.Gray), 13, 3);
+                e.Graphics.DrawString("Start", font, Brushes.Gray, 13, 3);
             }
+
+            font.Dispose();
         }
 
         private void btnStart_MouseDown(object sender, MouseEventArgs e)

@@ -17,7 +17,14 @@ namespace AwakeningUpdate
             Console.WriteLine("Updating... please be patient");
             Thread.Sleep(5000);
 
-            DirectoryInfo dir = new DirectoryInfo(AwakeningUpdate.clsRegistry.GetAwakeningDirectory());
+            // With no folder in the registry there is nothing to swap and no launcher to start.
+            string path = AwakeningUpdate.clsRegistry.GetAwakeningDirectory();
+            if (path.Length == 0)
+            {
+                return;
+            }
+
+            DirectoryInfo dir = new DirectoryInfo(path);
             if (dir.Exists)
             {
                 if (File.Exists(dir.FullName + "\\SwgLauncher.swp"))
@@ -37,7 +44,7 @@ namespace AwakeningUpdate
             Process p = new Process();
             p.StartInfo.FileName = dir.FullName + "\\SwgLauncher.exe";
             p.StartInfo.Arguments = "-c";
-            // Runs whether or not a swap happened, so the launcher starts again on every run.
+            // Runs whether or not a swap happened, so the launcher starts again.
             p.Start();
         }
     }

@@ -13,7 +13,14 @@ namespace swap
             // Gives a running launcher time to exit; a running executable cannot be deleted.
             System.Threading.Thread.Sleep(5000);
 
-      DirectoryInfo di = new DirectoryInfo(clsRegistry.GetAwakeningDirectory());
+      // no awakening directory in the registry: nothing to swap and no launcher to start
+      string path = clsRegistry.GetAwakeningDirectory();
+      if (path.Length == 0)
+      {
+        return;
+      }
+
+      DirectoryInfo di = new DirectoryInfo(path);
 
       //get the awakning directory & if it exists, then handle the binary
       if (di.Exists)

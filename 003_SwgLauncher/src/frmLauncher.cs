@@ -528,7 +528,8 @@ namespace SwgLauncher
 
         private void btnStart_Paint(object sender, PaintEventArgs e)
         {
-            Font font = clsFontLoader.GetJediFont(24, FontStyle.Regular);
+            // Load gave the button the 24-point Jedi font, so no font is made for each paint.
+            Font font = btnStart.Font;
 
             if (btnStart.Enabled)
             {
@@ -547,8 +548,6 @@ namespace SwgLauncher
             {
                 e.Graphics.DrawString("Start", font, Brushes.Gray, 13, 3);
             }
-
-            font.Dispose();
         }
 
         private void btnStart_MouseDown(object sender, MouseEventArgs e)

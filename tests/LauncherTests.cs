@@ -324,7 +324,7 @@ public class LauncherTests : IDisposable
 
         using (Timer timer = CloseWhenShown("About", f => version = F.Get<Label>(f, "lblVersion").Text))
         {
-            Control<ToolStripMenuItem>("aboutToolStripMenuItem1").PerformClick();
+            Control<ToolStripMenuItem>("aboutToolStripMenuItem").PerformClick();
         }
 
         Assert.Equal("Version " + Application.ProductVersion, version);

@@ -521,7 +521,7 @@ namespace SwgLauncher
             m_ConfigHasFocus = false;
         }
 
-        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
+        private void newsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             pnlNews.Visible = !pnlNews.Visible;
         }
@@ -560,7 +560,7 @@ namespace SwgLauncher
             m_StartButtonMouseDown = false;
         }
 
-        private void aboutToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void aboutToolStripMenuItem_Click(object sender, EventArgs e)
         {
             dlgAbout dlgDisplayAbout = new dlgAbout(Application.ProductVersion);
             dlgDisplayAbout.ShowDialog();

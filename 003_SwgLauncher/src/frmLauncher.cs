@@ -58,7 +58,7 @@ namespace SwgLauncher
 
             configPoller.WorkerSupportsCancellation = true;
 
-            configPoller.DoWork += bw_DoWork;
+            configPoller.DoWork += configPoller_DoWork;
 
             OnHideConfig += HideConfigToolStrip;
 
@@ -174,7 +174,7 @@ namespace SwgLauncher
         }
 
         /* Background worker which closes the config tool strip when it loses focus */
-        private void bw_DoWork(object sender, DoWorkEventArgs e)
+        private void configPoller_DoWork(object sender, DoWorkEventArgs e)
         {
             while (!configPoller.CancellationPending)
             {
@@ -370,8 +370,8 @@ namespace SwgLauncher
         {
             // These items do not use CheckOnClick, so the check is toggled here. That raises
             // CheckStateChanged, which stores the value in clsConfigManager.
-            ToolStripMenuItem parent = (ToolStripMenuItem)sender;
-            parent.Checked = !parent.Checked;
+            ToolStripMenuItem item = (ToolStripMenuItem)sender;
+            item.Checked = !item.Checked;
         }
         private void configToolStripMenuItem_DropDownOpened(object sender, EventArgs e)
         {

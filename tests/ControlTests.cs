@@ -28,10 +28,10 @@ public class ControlTests
         string[] reported = null;
         Color color = Color.Empty;
         ManualResetEvent updated = new ManualResetEvent(false);
-        status.OnUpdate += (description, backColor, uptime, lastOnline) =>
+        status.OnUpdate += (description, foreColor, uptime, lastOnline) =>
         {
             reported = new[] { description, lastOnline };
-            color = backColor;
+            color = foreColor;
             updated.Set();
             throw new ThreadInterruptedException(); // ends the poller, as a closed window does
         };

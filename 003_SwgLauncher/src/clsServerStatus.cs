@@ -9,7 +9,7 @@ namespace SwgLauncher
     /* Polls the live server's status port, which answers each connection with its status XML */
     public class clsServerStatus
     {
-        public delegate void UpdateStatus(string description, Color backColor, string uptime, string lastOnline);
+        public delegate void UpdateStatus(string description, Color foreColor, string uptime, string lastOnline);
 
         public event UpdateStatus OnUpdate;
 
@@ -80,11 +80,11 @@ namespace SwgLauncher
             }
         }
 
-        private void Report(string description, Color backColor, string uptime)
+        private void Report(string description, Color foreColor, string uptime)
         {
             if (OnUpdate != null)
             {
-                OnUpdate(description, backColor, uptime, m_LastOnline);
+                OnUpdate(description, foreColor, uptime, m_LastOnline);
             }
         }
     }

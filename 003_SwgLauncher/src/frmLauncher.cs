@@ -114,11 +114,11 @@ namespace SwgLauncher
 
         }
 
-        void m_ServerStatus_OnUpdate(string description, Color backColor, string uptime, string lastOnline)
+        void m_ServerStatus_OnUpdate(string description, Color foreColor, string uptime, string lastOnline)
         {
             // Runs on the status poller's thread, so the labels are updated through Invoke on the
             // UI thread, and the poller waits until that finishes.
-            this.Invoke(OnUpdateServerStatus, new object[]{description, backColor, uptime, lastOnline});
+            this.Invoke(OnUpdateServerStatus, new object[]{description, foreColor, uptime, lastOnline});
         }
 
 

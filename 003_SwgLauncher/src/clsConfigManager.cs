@@ -202,14 +202,14 @@ namespace SwgLauncher
             {
                 List<string> lines = ReadConfigFile("options.cfg");
 
-                bool foundStart = false;
+                bool foundAudio = false;
                 bool foundGame = false;
 
                 foreach (string s in lines)
                 {
                     if (s.StartsWith("[ClientAudio]"))
                     {
-                        foundStart = true;
+                        foundAudio = true;
                     }
                     else if (s.StartsWith("[ClientGame]"))
                     {
@@ -219,7 +219,7 @@ namespace SwgLauncher
 
                 StreamWriter writer = new StreamWriter(File.Create(AwakeningDirectory.FullName + @"\options.cfg"));
 
-                if (!foundStart)
+                if (!foundAudio)
                 {
                     writer.WriteLine("[ClientAudio]");
                     writer.WriteLine("\tdisableMiles=" + (SoundEnabled ? "0" : "1"));
@@ -240,7 +240,7 @@ namespace SwgLauncher
                         writer.WriteLine("\tdisableMiles=" + (SoundEnabled ? "0" : "1"));
                         writer.WriteLine("\tsoundProvider=\"Windows Speaker Configuration\"");
 
-                        foundStart = true;
+                        foundAudio = true;
                     }
                     else if (s.StartsWith("[ClientGame]"))
                     {

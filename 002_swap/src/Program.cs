@@ -39,10 +39,10 @@ namespace swap
         }
       }
 
-      Process item = new Process();
-      item.StartInfo.FileName = di.FullName + "\\SwgLauncher.exe";
-      item.StartInfo.Arguments = "-c"; //for 'restarts'
-      item.Start();
+      Process p = new Process();
+      p.StartInfo.FileName = di.FullName + "\\SwgLauncher.exe";
+      p.StartInfo.Arguments = "-c"; //for 'restarts'
+      p.Start();
 
     }
   }

@@ -273,7 +273,7 @@ namespace SwgLauncher
             {
                 FilesVerified++;
 
-                float progress = (float)FilesVerified / (float)TotalFiles;
+                float progress = (float)FilesVerified / TotalFiles;
 
                 if (FilesVerified == TotalFiles)
                 {
